@@ -254,18 +254,18 @@ internal static unsafe bool PresetDefinitionRegister(CMTXmlLegacyPresetDefinitio
             }
 /// <summary>
 /// This copies an optional int into __result, with the value at offset 0 and the flag byte at
-/// offset 4. The source value is at 0x15c and its flag at 0x160. It returns __result.
+/// offset 4. The source value is at 0x160 and its flag at 0x164. It returns __result.
 /// </summary>
 internal static unsafe bc* PresetKeyGetValue(CMTXmlLegacyPresetKey* t, bc* __result)
             {
                 int* value;
                 // The flag is copied before the branch, so the result flag always matches the
                 // source flag.
-                byte hasValue = *((byte*) ((nint) t + 0x15c + 4));
+                byte hasValue = *((byte*) ((nint) t + 0x160 + 4));
                 *((byte*) ((nint) __result + 4)) = hasValue;
                 if (hasValue != 0)
                 {
-                    *((int*) __result) = *((int*) ((nint) t + 0x15c));
+                    *((int*) __result) = *((int*) ((nint) t + 0x160));
                 }
                 else
                 {

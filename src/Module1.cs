@@ -1,4 +1,4 @@
-internal class Module1
+internal partial class Module1
 {
     /// <summary>
     /// Empty two-argument form. The cleanup branches in the push-back methods call it with the slot
@@ -44,7 +44,7 @@ internal class Module1
             // Only a heap buffer is freed. An inline buffer is part of the object itself.
             if (16u <= (uint)(*(int*)((nint)self + 20)))
             {
-                delete(*(int*)self);
+                delete((void*)*(int*)self);
             }
 
             *(int*)((nint)self + 20) = 15;
@@ -83,7 +83,7 @@ internal class Module1
     {
         if (16u <= (uint)(*(int*)((nint)self + 20)))
         {
-            delete(*(int*)self);
+            delete((void*)*(int*)self);
         }
 
         *(int*)((nint)self + 20) = 15;
@@ -926,7 +926,7 @@ internal class Module1
         if (*(int*)self != 0)
         {
             cad((std._Container_base0*)self);
-            delete(*(int*)self);
+            delete((void*)*(int*)self);
         }
 
         *(int*)self = 0;
