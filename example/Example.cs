@@ -6,19 +6,9 @@ using System;
 /// </summary>
 internal static unsafe class Example
 {
-    private static sbyte* Text(string text)
-    {
-        sbyte* copy = (sbyte*)Module1.@new((uint)text.Length + 1u);
-        for (int i = 0; i < text.Length; i++)
-        {
-            copy[i] = (sbyte)text[i];
-        }
-        return copy;
-    }
-
     private static void Main()
     {
-        sbyte* nested = Text("value");
+        sbyte* nested = Module1.ElementNameCopy("value");
 
         CXMLSAXObject* scale = Module1.SaxObjectConstruct((CXMLSAXObject*)Module1.@new(0x1c0u), Module1.ScaleElementName());
         Module1.ScaleRegister((CMTXmlLegacyScale*)scale);
@@ -31,7 +21,7 @@ internal static unsafe class Example
         int connectParams = *(int*)((nint)scale + 0x134);
         Console.WriteLine("scale connect parameters: {0} {1} {2}", *(int*)connectParams, *(int*)(connectParams + 4), *(int*)(connectParams + 8));
 
-        sbyte* paymentName = Text("payment");
+        sbyte* paymentName = Module1.ElementNameCopy("payment");
         CXMLSAXObject* payment = Module1.SaxObjectConstruct((CXMLSAXObject*)Module1.@new(0x1a8u), paymentName);
         Module1.PaymentMethodRegister((CMTXmlLegacyPaymentMethod*)payment);
         Module1.PaymentMethodStartElement((CMTXmlLegacyPaymentMethod*)payment, paymentName);

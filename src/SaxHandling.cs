@@ -31,9 +31,10 @@ internal partial class Module1
     internal static unsafe sbyte* aph = ElementNameCopy(nameof(aph));
 
     /// <summary>
-    /// A zero-terminated copy of text, made with @new, for an element-name field.
+    /// A zero-terminated copy of text, made with @new, for an element-name field or any other
+    /// element name a handler is given.
     /// </summary>
-    private static unsafe sbyte* ElementNameCopy(string text)
+    internal static unsafe sbyte* ElementNameCopy(string text)
     {
         sbyte* copy = (sbyte*)@new((uint)text.Length + 1u);
         for (int i = 0; i < text.Length; i++)

@@ -3,15 +3,7 @@ namespace Tests
     /// <summary>Native memory for the tests: text copies and handlers, made as the library makes them.</summary>
     internal static unsafe class Native
     {
-        internal static sbyte* Text(string text)
-        {
-            sbyte* copy = (sbyte*)Module1.@new((uint)text.Length + 1u);
-            for (int i = 0; i < text.Length; i++)
-            {
-                copy[i] = (sbyte)text[i];
-            }
-            return copy;
-        }
+        internal static sbyte* Text(string text) => Module1.ElementNameCopy(text);
 
         /// <summary>The text of a std.ao, inline or on the heap.</summary>
         internal static string Read(std.ao* s)
