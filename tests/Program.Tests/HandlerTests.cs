@@ -33,12 +33,19 @@ namespace Tests
             Assert.Equal(0, State(handler));
         }
 
-        [Fact]
-        public void ErrorKeepsTheMessageAndAnEndAfterItDoesNoEndWork()
+        /// <summary>A registered scale whose element has opened (the scale's start goes to the base handler).</summary>
+        private static CMTXmlLegacyScale* OpenScale()
         {
             CMTXmlLegacyScale* scale = Handler<CMTXmlLegacyScale>(Module1.ScaleElementName());
             Module1.ScaleRegister(scale);
             Module1.cch((CXMLSAXObject*)scale, Module1.alk);
+            return scale;
+        }
+
+        [Fact]
+        public void ErrorKeepsTheMessageAndAnEndAfterItDoesNoEndWork()
+        {
+            CMTXmlLegacyScale* scale = OpenScale();
 
             Module1.ScaleError(scale, Text("bad value"));
             Assert.Equal(-1, State(scale));
@@ -140,9 +147,7 @@ namespace Tests
         [Fact]
         public void ScaleEndRebuildsTheConnectParameters()
         {
-            CMTXmlLegacyScale* scale = Handler<CMTXmlLegacyScale>(Module1.ScaleElementName());
-            Module1.ScaleRegister(scale);
-            Module1.cch((CXMLSAXObject*)scale, Module1.alk);
+            CMTXmlLegacyScale* scale = OpenScale();
             *(int*)((nint)scale + 0x1bc) = 7;
             *(int*)((nint)scale + 0x1b8) = 9;
 
