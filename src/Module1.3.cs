@@ -254,7 +254,8 @@ internal static unsafe bool PresetDefinitionRegister(CMTXmlLegacyPresetDefinitio
             }
 /// <summary>
 /// This copies an optional int into __result, with the value at offset 0 and the flag byte at
-/// offset 4. The source value is at 0x160 and its flag at 0x164. It returns __result.
+/// offset 4. The source value is at 0x160 and its flag at 0x164: the same optional that
+/// PresetKeyEndElement hands to cgd. It returns __result.
 /// </summary>
 internal static unsafe bc* PresetKeyGetValue(CMTXmlLegacyPresetKey* t, bc* __result)
             {
